@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -12,11 +14,26 @@ using Xunit;
 namespace Welbetor.Prm.Internal.Tool.Tests
 {
     /// <summary>
-    /// Runs WinForms code on a UI thread of its own and answers the modal windows that it opens,
-    /// and gives each test a stand-in data folder of its own.
+    /// Runs WinForms code on one UI thread, as a host has (Mono's WinForms marshals the
+    /// BackgroundWorker's completion to the first UI thread), answers the modal windows that it
+    /// opens, and gives each test a stand-in data folder of its own.
     /// </summary>
     static class Ui
     {
+        static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action work in Work.GetConsumingEnumerable())
+                    work();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         /// <summary>
         /// Runs the action; each new modal window is handed to the next handler, which closes it
         /// (a window left over is closed and fails the test).
@@ -24,7 +41,8 @@ namespace Welbetor.Prm.Internal.Tool.Tests
         public static void Run(Action action, params Action<Form>[] handlers)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            Work.Add(() =>
             {
                 List<Form> seen = new List<Form>();
                 Form pending = null;
@@ -80,10 +98,11 @@ namespace Welbetor.Prm.Internal.Tool.Tests
                     error = error ?? ex;
                 }
                 timer.Dispose();
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    form.Close();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(60000), "The UI thread did not finish.");
+            Assert.True(done.WaitOne(60000), "The UI thread did not finish.");
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
