@@ -209,11 +209,13 @@ namespace Welbetor.Prm.Internal.Tool.Tests
             {
                 ConnectionCtrl ctrl = Load();
                 ListView list = Ui.Find<ListView>(ctrl, "ConnectionList");
-                list.Items[1].Selected = true;
+                list.Items[2].Selected = true;
                 Click(ctrl, "bt_Remove");
-                Assert.Equal(new[] { "Plant A,PRM2", "Plant C,PRM4" }, Names(ctrl));
+                Assert.Equal(new[] { "Plant A,PRM2", "Plant B,PRM3" }, Names(ctrl));
                 Assert.Equal(1, list.SelectedIndices[0]);
+                list.Items[0].Selected = true;
                 Click(ctrl, "bt_Remove");
+                Assert.Equal(new[] { "Plant B,PRM3" }, Names(ctrl));
                 Assert.Equal(0, list.SelectedIndices[0]);
                 Click(ctrl, "bt_Remove");
                 Assert.Empty(Names(ctrl));

@@ -84,7 +84,7 @@ namespace Welbetor.Prm.Internal.Tool.Tests
         [Fact]
         public void ApplySavesWhatWasTyped()
         {
-            string server = SetUpServer("ComputerName=CS01");
+            string server = SetUpServer("ComputerName=CS01", "MessageNumbers=" + string.Join(",", Enumerable.Range(1402, 200)));
             Ui.Run(() =>
             {
                 MaintenanceMarkCtrl ctrl = Load();
