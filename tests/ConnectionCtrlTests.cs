@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -242,6 +243,47 @@ namespace Welbetor.Prm.Internal.Tool.Tests
                 Assert.Equal(1, list.SelectedIndices[0]);
                 Assert.True(Ui.Find<Button>(ctrl, "bt_Apply").Enabled);
             });
+        }
+
+        static void Press(ConnectionCtrl ctrl, Keys key)
+        {
+            Message msg = Message.Create(ctrl.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            typeof(ConnectionCtrl).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, new object[] { msg, key });
+        }
+
+        [Fact]
+        public void KeysOnTheListAddEditAndRemoveAndEnterElsewhereApplies()
+        {
+            string dir = SaveConnections("LoginServer=,PRM1", "LoginServer=Plant A,PRM2", "LoginServer=Plant B,PRM3");
+            Ui.Run(() =>
+            {
+                ConnectionCtrl ctrl = Load();
+                Ui.Find<RadioButton>(ctrl, "rd_Multi").Checked = true;
+                ListView list = Ui.Find<ListView>(ctrl, "ConnectionList");
+                list.Items[0].Selected = true;
+                list.Focus();
+                Press(ctrl, Keys.Delete);
+                Assert.Equal(new[] { "Plant B,PRM3" }, Names(ctrl));
+                Press(ctrl, Keys.Insert);
+                Press(ctrl, Keys.Return);
+                Assert.Equal(new[] { "Plant B,PRM3", "Plant D2,PRM6" }, Names(ctrl));
+                Ui.Find<RadioButton>(ctrl, "rd_Multi").Focus();
+                Press(ctrl, Keys.Return);
+                Assert.False(Ui.Find<Button>(ctrl, "bt_Apply").Enabled);
+            }, dlg =>
+            {
+                Ui.Find<TextBox>(dlg, "txt_ServerSet").Text = "Plant D";
+                Ui.Find<TextBox>(dlg, "txt_PRMServer").Text = "PRM5";
+                Ui.Click(dlg, "OK");
+            }, dlg =>
+            {
+                Assert.Equal("Plant D", Ui.Find<TextBox>(dlg, "txt_ServerSet").Text);
+                Ui.Find<TextBox>(dlg, "txt_ServerSet").Text = "Plant D2";
+                Ui.Find<TextBox>(dlg, "txt_PRMServer").Text = "PRM6";
+                Ui.Click(dlg, "OK");
+            });
+            Assert.Equal(new[] { "MultiServerMode=Common", "LoginServer=,PRM1", "LoginServer=Plant B,PRM3", "LoginServer=Plant D2,PRM6" },
+                File.ReadAllLines(Path.Combine(dir, "connections.txt")));
         }
 
         [Fact]
