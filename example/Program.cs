@@ -37,8 +37,8 @@ namespace PRMSetupExample
             AddPage(tabs, "Maintenance Mark", maintenanceMark);
 
             connection.SetProductType(productType);
-            Initialize(connection, bTrialMode);
-            Initialize(maintenanceMark, bTrialMode);
+            Initialize(() => connection.InitializeControl(bTrialMode));
+            Initialize(() => maintenanceMark.InitializeControl(bTrialMode));
 
             // The page being left is told to finish, and so is the open page when the window closes.
             tabs.Deselecting += (sender, e) => Deactivate(e.TabPage);
@@ -54,14 +54,14 @@ namespace PRMSetupExample
             tabs.TabPages.Add(page);
         }
 
-        static void Initialize(Control control, bool bTrialMode)
+        /// <summary>
+        /// A control that can't read its settings throws; its caller shows the message.
+        /// </summary>
+        static void Initialize(Action initialize)
         {
             try
             {
-                if (control is IConnectionCtrl)
-                    ((IConnectionCtrl)control).InitializeControl(bTrialMode);
-                else
-                    ((IMaintenanceMarkCtrl)control).InitializeControl(bTrialMode);
+                initialize();
             }
             catch (Exception ex)
             {

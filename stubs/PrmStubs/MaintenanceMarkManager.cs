@@ -99,7 +99,8 @@ namespace Welbetor.IA.Prm.MaintenanceMark
         /// </summary>
         public bool TestCentumConnection(string userName, string password, string centumName)
         {
-            if (!string.Equals(centumName, GetCentumComputerName(), StringComparison.OrdinalIgnoreCase) || GetCentumComputerName().Length == 0)
+            string station = GetCentumComputerName();
+            if (station.Length == 0 || !string.Equals(centumName, station, StringComparison.OrdinalIgnoreCase))
             {
                 return false;
             }
