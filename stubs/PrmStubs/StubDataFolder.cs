@@ -10,7 +10,7 @@ namespace Welbetor.Prm.Internal.Common
     /// The folder in PRM_STUB_DIR, else PRMSetupStub under the user's local application data. It
     /// holds the client's connections file and one folder per PRM server.
     /// </summary>
-    public static class StubDataFolder
+    internal static class StubDataFolder
     {
         public static string Root
         {
