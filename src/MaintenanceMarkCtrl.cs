@@ -349,11 +349,11 @@ namespace Welbetor.Prm.Internal.Tool
 
             // This runs whether or not sync is on; when it is off, the stored user name and
             // password are still saved as they are typed.
+            PrmSession localSession = null;
             try
             {
                 //Code to Write into the PRM Database - Start
                 string strPRMServerName = Environment.MachineName;
-                PrmSession localSession = null;
 
                 localSession = PrmAPI.CreatePrmSession(strPRMServerName);
                 localSession.Connect();
@@ -402,7 +402,10 @@ namespace Welbetor.Prm.Internal.Tool
             catch (Exception Ex) 
             {
                 MessageBox.Show(this, string.Format(ResourceHelper.GetString("ErrorSaveMTMK")), ResourceHelper.GetString("SaveMTMKCaption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                actual.Disconnect();
+                if (localSession != null)
+                {
+                    localSession.Disconnect();
+                }
             }
 
             // Apply is disabled even after a failed save, so Deactivate will not ask about these
@@ -508,7 +511,10 @@ namespace Welbetor.Prm.Internal.Tool
             catch (Exception Ex)
             {
                 MessageBox.Show(this, string.Format(ResourceHelper.GetString("ErrorMTMKConnectionFailed")), ResourceHelper.GetString("TestConnectionCaption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                localSession.Disconnect();
+                if (localSession != null)
+                {
+                    localSession.Disconnect();
+                }
             }
         }
 
@@ -532,7 +538,10 @@ namespace Welbetor.Prm.Internal.Tool
             catch (Exception Ex)
             {
                 string msg = string.Format(ResourceHelper.GetString("ErrorLoadMTMK"), Environment.NewLine);
-                actual.Disconnect();
+                if (actual != null)
+                {
+                    actual.Disconnect();
+                }
                 throw new Exception(msg);
             }
         }
