@@ -98,28 +98,36 @@ namespace Welbetor.Prm.Internal.Tool
         {
             // Runs on a worker thread, so it must not touch controls; m_Result is the only outcome
             // the caller sees.
-            if (m_bGetData)
+            // A read or write that throws leaves a failure code, not the earlier result.
+            try
             {
-                // Clearing in place before the read keeps the caller's list from mixing old
-                // members with the new ones.
-                m_SetMemberList.Clear();
-                // Validation runs only after a successful read and only for a PRM server; its code
-                // then replaces the read's S_OK.
-                if ((m_Result = m_SetInfo.GetPrmServerSet(m_strPRMServer, ref m_SetMemberList)) == PrmResultStatus.S_OK)
+                if (m_bGetData)
                 {
-                    if (m_bIsPRMServer)
-                        m_Result = m_SetInfo.ValidateServerSetMember(m_strPRMServer, m_SetMemberList);
+                    // Clearing in place before the read keeps the caller's list from mixing old
+                    // members with the new ones.
+                    m_SetMemberList.Clear();
+                    // Validation runs only after a successful read and only for a PRM server; its code
+                    // then replaces the read's S_OK.
+                    if ((m_Result = m_SetInfo.GetPrmServerSet(m_strPRMServer, ref m_SetMemberList)) == PrmResultStatus.S_OK)
+                    {
+                        if (m_bIsPRMServer)
+                            m_Result = m_SetInfo.ValidateServerSetMember(m_strPRMServer, m_SetMemberList);
+                    }
+                }
+                else
+                {
+                    // Write path: the caller's list is sent as is, then validated under the same rule
+                    // as the read.
+                    if ((m_Result = m_SetInfo.SetPrmServerSet(m_strPRMServer, m_SetMemberList)) == PrmResultStatus.S_OK)
+                    {
+                        if (m_bIsPRMServer)
+                            m_Result = m_SetInfo.ValidateServerSetMember(m_strPRMServer, m_SetMemberList);
+                    }
                 }
             }
-            else
+            catch (Exception)
             {
-                // Write path: the caller's list is sent as is, then validated under the same rule
-                // as the read.
-                if ((m_Result = m_SetInfo.SetPrmServerSet(m_strPRMServer, m_SetMemberList)) == PrmResultStatus.S_OK)
-                {
-                    if (m_bIsPRMServer)
-                        m_Result = m_SetInfo.ValidateServerSetMember(m_strPRMServer, m_SetMemberList);
-                }
+                m_Result = PrmResultStatus.E_ACCESS_FAILED;
             }
         }
 
