@@ -349,10 +349,11 @@ namespace Welbetor.Prm.Internal.Tool
             // list itself is always saved under LoginServer.
             PrmServerSetConnectionType emConnectionType = rd_Single.Checked ? PrmServerSetConnectionType.Individual : PrmServerSetConnectionType.Common;
             iRes = m_SetInfo.SetMultiServerMode( emConnectionType );
-            // The result of SetMultiServerMode is overwritten here, so only a failure of the list
-            // save reaches the caller.
-            iRes = m_SetInfo.SetPrmServerSetConnectionList( PrmServerSetConnectionType.LoginServer
+            // The list is saved even when the mode save fails; the mode's failure comes first.
+            int iListRes = m_SetInfo.SetPrmServerSetConnectionList( PrmServerSetConnectionType.LoginServer
                                                     , this.m_ServerSetConnectionList );
+            if ( ( int )ServerSetPrmErrorDefine.SERVERSET_ERROR_NONE == iRes )
+                iRes = iListRes;
             return iRes;
         }
         #endregion
