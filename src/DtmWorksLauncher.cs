@@ -55,6 +55,7 @@ namespace Welbetor.Prm.Internal.Tool
 
             if (runningProcess.HasExited)
             {
+                runningProcess.Dispose();
                 runningProcess = null;
                 OpenedProject = null;
                 return false;
@@ -87,7 +88,8 @@ namespace Welbetor.Prm.Internal.Tool
             OpenedProject = project;
             // Exited is raised on a thread pool thread, so subscribers that touch controls must
             // marshal to the UI thread.
-            runningProcess.Exited += new EventHandler(this.DtmWorksExited);
+            // The project is passed on as launched, since CheckProcess may clear OpenedProject first.
+            runningProcess.Exited += delegate { DtmWorksExited(project); };
         }
         public void BringToFront()
         {
@@ -102,11 +104,11 @@ namespace Welbetor.Prm.Internal.Tool
                 }
             }
         }
-        private void DtmWorksExited(object sender, EventArgs e)
+        private void DtmWorksExited(FdtProjectInfo project)
         {
             if(DtmWorksClosed != null)
             {
-                DtmWorksClosed(this, new DtmWorksClosedEventArgs( OpenedProject));
+                DtmWorksClosed(this, new DtmWorksClosedEventArgs( project));
             }
         }
     }
