@@ -65,10 +65,9 @@ namespace Welbetor.Prm.Internal.Tool
         }
 
         /// <summary>
-        /// Session used by ReadFromDB; the Apply error path also disconnects it, so it must be
-        /// assigned before Apply can run.
+        /// Session used by ReadFromDB to load the settings.
         /// </summary>
-        private PrmSession actual;
+        private PrmSession readSession;
 
         /// <summary>
         /// The bTrialMode argument is not used. LoadResource reads the database and fills the
@@ -527,20 +526,20 @@ namespace Welbetor.Prm.Internal.Tool
             // original exception is not kept.
             try
             {
-                actual = PrmAPI.CreatePrmSession(prmServerName);
-                actual.Connect();
-                MaintenanceMarkManager mtmkmgr = actual.GetMaintenanceMarkManager();
+                readSession = PrmAPI.CreatePrmSession(prmServerName);
+                readSession.Connect();
+                MaintenanceMarkManager mtmkmgr = readSession.GetMaintenanceMarkManager();
                 userInfo = mtmkmgr.GetMaintenanceMarkSettings();
                 m_centumName = mtmkmgr.GetCentumComputerName();
                 msgNos = mtmkmgr.GetMessageNumbers();
-                actual.Disconnect();                
+                readSession.Disconnect();                
             }
             catch (Exception Ex)
             {
                 string msg = string.Format(ResourceHelper.GetString("ErrorLoadMTMK"), Environment.NewLine);
-                if (actual != null)
+                if (readSession != null)
                 {
-                    actual.Disconnect();
+                    readSession.Disconnect();
                 }
                 throw new Exception(msg);
             }
