@@ -322,9 +322,9 @@ namespace Welbetor.Prm.Internal.Tool
                 }
 
                 #region Check for Authentication Error 006/001 for value '1601' 02/08/09
-                //if bool 'err' is false then authentication error occured in packages i.e. err = false
+                //if bool 'found' is false then authentication error occured in packages i.e. found = false
                 //error no is 6001 or 1601 and displaying message.
-                bool err = false;
+                bool found = false;
                 // The enable check only runs when exactly 200 message numbers were read; it then
                 // needs 1601 among them, or the save stops.
                 if (msgNos.Count == 200)
@@ -333,11 +333,11 @@ namespace Welbetor.Prm.Internal.Tool
                     {
                         if (msgNos[i] == 1601)
                         {
-                            err = true;
+                            found = true;
                             break;
                         }
                     }
-                    if (!err)
+                    if (!found)
                     {
                         MessageBox.Show(this, string.Format(ResourceHelper.GetString("ErrorEnableMTMKFailed")), ResourceHelper.GetString("MaintenanceMarkCaption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
