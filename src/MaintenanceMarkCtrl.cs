@@ -90,7 +90,7 @@ namespace Welbetor.Prm.Internal.Tool
             if (bt_Apply.Enabled)
             {
                 string strMsg = string.Format(ResourceHelper.GetString("MTMKSettingsChanged"), Environment.NewLine);
-                if (DialogResult.Yes == MessageBox.Show(this, strMsg, (ResourceHelper.GetString("MaintenanceMarkCaption")), MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
+                if (DialogResult.Yes == MessageBox.Show(this, strMsg, ResourceHelper.GetString("MaintenanceMarkCaption"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                 {
                     // Saving here runs the same checks as the Apply button, so an invalid entry
                     // shows its error and nothing is written.
@@ -398,7 +398,7 @@ namespace Welbetor.Prm.Internal.Tool
                     localSession.Disconnect();
                 }
             }
-            catch (Exception Ex) 
+            catch (Exception) 
             {
                 MessageBox.Show(this, string.Format(ResourceHelper.GetString("ErrorSaveMTMK")), ResourceHelper.GetString("SaveMTMKCaption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (localSession != null)
@@ -507,7 +507,7 @@ namespace Welbetor.Prm.Internal.Tool
                     MessageBox.Show(this, string.Format(ResourceHelper.GetString("TestConnectionSuccess")), ResourceHelper.GetString("TestConnectionCaption"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
                 MessageBox.Show(this, string.Format(ResourceHelper.GetString("ErrorMTMKConnectionFailed")), ResourceHelper.GetString("TestConnectionCaption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (localSession != null)
@@ -534,7 +534,7 @@ namespace Welbetor.Prm.Internal.Tool
                 msgNos = mtmkmgr.GetMessageNumbers();
                 readSession.Disconnect();                
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
                 string msg = string.Format(ResourceHelper.GetString("ErrorLoadMTMK"), Environment.NewLine);
                 if (readSession != null)
