@@ -97,7 +97,6 @@ namespace Welbetor.Prm.Internal.Tool
             {
                 if (!runningProcess.HasExited)
                 {
-                    IntPtr handle = runningProcess.MainWindowHandle;
                     SetForegroundWindow(runningProcess.MainWindowHandle);
                     // SW_SHOWNORMAL also restores the window if it is minimized.
                     ShowWindow(runningProcess.MainWindowHandle, SW_SHOWNORMAL);
