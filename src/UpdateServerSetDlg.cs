@@ -63,10 +63,7 @@ namespace Welbetor.Prm.Internal.Tool
             LoadResource();
             PicBox.Show();
             m_SetInfo = new Welbetor.Prm.Internal.Common.ServerSetInfo();
-            // This empty list is replaced at once by the caller's list; the dialog works on the
-            // caller's instance, so reads and writes are visible to the caller.
-            m_SetMemberList = new List<Inter.PrmServerSetMember>();
-
+            // The dialog works on the caller's list, so reads and writes are visible to the caller.
             m_SetMemberList = SetMemberList;
             m_bGetData = bGetData;
             m_strPRMServer = strPRMServer;
