@@ -588,7 +588,7 @@ namespace Welbetor.Prm.Internal.Tool
 
         private void ConnectionList_SelectedIndexChanged( object sender, EventArgs e )
         {
-            if ( this.ConnectionList.SelectedItems.Count == 0
+            if ( this.ConnectionList.Items.Count == 0
                 || this.ConnectionList.SelectedItems.Count == 0 )
             {
                 this.bt_Edit.Enabled = false;
