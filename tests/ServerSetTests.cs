@@ -92,7 +92,7 @@ namespace Welbetor.Prm.Internal.Tool.Tests
                 Assert.Equal(new[] { "PRM Server,PRM3", "Advanced Diagnostics Server,ADV1" },
                     members.Items.Cast<ListViewItem>().Select(item => item.Text + "," + item.SubItems[1].Text).ToArray());
                 Ui.Find<ComboBox>(dlg, "cb_ServerSet").SelectedIndex = 2;
-                Assert.Equal(0, members.Items.Count);
+                Assert.Empty(members.Items);
                 Ui.Click(dlg, "Close");
             }, Ui.Reply(shown, "OK"));
             Assert.Equal(new[] { "Server Set Information: Failed to read the server set from the PRM server (code " + PrmResultStatus.E_CANNOT_CONNECT + ")." }, shown);
